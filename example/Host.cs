@@ -84,8 +84,7 @@ namespace Example
 			MethodInfo method = script?.GetType().GetMethod(parts[1], BindingFlags.Public | BindingFlags.Instance);
 			if (method == null) return "no button for " + target + " in this scene";
 			object[] args = Array.ConvertAll(method.GetParameters(), p => p.ParameterType.IsValueType ? Activator.CreateInstance(p.ParameterType) : null);
-			Engine.Call(script, method.Name, args);
-			Engine.Frame();
+			Engine.Frame(() => Engine.Call(script, method.Name, args));
 			return null;
 		}
 

@@ -65,8 +65,8 @@ namespace Example
 
 		static GameObject BalloonGroup(string name)
 		{
-			GameObject group = Obj(name, 0, -6);
-			for (int i = 0; i < 5; i++) Obj("Balloon" + (i + 1), i * 2 - 4, -6, parent: group);
+			GameObject group = Obj(name, 0, -2);
+			for (int i = 0; i < 5; i++) Obj("Balloon" + (i + 1), i * 2 - 4, -2, parent: group);
 			return group;
 		}
 

@@ -27,6 +27,8 @@ namespace Tests
 			return output.ToString().Substring(start);
 		}
 
+		public string Output { get { return output.ToString(); } }
+
 		public static GameObject Find(string name) { return Engine.Find(name, false); }
 	}
 }

@@ -18,6 +18,7 @@ public class MyAdmob : MonoBehaviour {
 		googleAd = false;
 		Debug.Log ("ndfhdsfjlkdfshlkdsjfdslkfj");
 		instance = this;
+		InitializeChartboost();
 		AppLovin.InitializeSdk ();
 		admob = GetComponent<AdMobPlugin>();
 		// Creates the banner and registers the interstitial unit in one call; the banner is then

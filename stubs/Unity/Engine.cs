@@ -19,9 +19,9 @@ namespace UnityEngine
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 		static readonly HashSet<GameObject> kept = new HashSet<GameObject>();
 		static readonly List<KeyValuePair<string, Action>> scenes = new List<KeyValuePair<string, Action>>();
-		static readonly List<Tuple<MonoBehaviour, string, float>> invokes = new List<Tuple<MonoBehaviour, string, float>>();
+		static readonly List<Tuple<MonoBehaviour, string, decimal>> invokes = new List<Tuple<MonoBehaviour, string, decimal>>();
 		static readonly List<Tuple<MonoBehaviour, IEnumerator>> routines = new List<Tuple<MonoBehaviour, IEnumerator>>();
-		static readonly List<Tuple<GameObject, float>> doomed = new List<Tuple<GameObject, float>>();
+		static readonly List<Tuple<GameObject, decimal>> doomed = new List<Tuple<GameObject, decimal>>();
 		static readonly Dictionary<Tuple<Type, string>, MethodInfo> methods = new Dictionary<Tuple<Type, string>, MethodInfo>();
 		static HashSet<Tuple<Component, Component>> touching = new HashSet<Tuple<Component, Component>>();
 		static string pendingLevel;
@@ -80,8 +80,8 @@ namespace UnityEngine
 			return go;
 		}
 
-		/// <summary>Runs one frame of Step seconds.</summary>
-		public static void Frame()
+		/// <summary>Runs one frame of Step seconds; a button pressed in it acts before the scripts' Update.</summary>
+		public static void Frame(Action button = null)
 		{
 			Time.Advance();
 			foreach (MonoBehaviour mb in Behaviours())
@@ -99,10 +99,11 @@ namespace UnityEngine
 				if (pressed) Send(pressed, "OnMouseDown");
 			}
 			else if (mouseHeld && pressed && pressed.activeInHierarchy) Send(pressed, "OnMouseDrag");
+			if (button != null) button();
 			foreach (MonoBehaviour mb in Behaviours()) if (mb.started && mb.enabled && Live(mb)) Call(mb, "Update");
 			foreach (GameObject go in objects.ToArray())
 				if (go.activeInHierarchy && go.GetComponent<Animator>() is Animator a && a.enabled) Send(go, "OnAnimatorMove");
-			foreach (var call in invokes.Where(i => i.Item3 <= Time.time).OrderBy(i => i.Item3).ToArray())
+			foreach (var call in invokes.Where(i => i.Item3 <= Time.now).OrderBy(i => i.Item3).ToArray())
 			{
 				invokes.Remove(call);
 				if (call.Item1.destroyed) continue;
@@ -111,7 +112,7 @@ namespace UnityEngine
 			}
 			foreach (var routine in routines.ToArray())
 				if (!Live(routine.Item1) || !Resume(routine.Item1, routine.Item2)) routines.Remove(routine);
-			foreach (var doom in doomed.Where(d => d.Item2 <= Time.time).ToArray()) { doomed.Remove(doom); DestroyNow(doom.Item1); }
+			foreach (var doom in doomed.Where(d => d.Item2 <= Time.now).ToArray()) { doomed.Remove(doom); DestroyNow(doom.Item1); }
 			mouseDown = false;
 			keyDown = null;
 			if (pendingLevel != null) { string level = pendingLevel; pendingLevel = null; Load(level); }
@@ -255,7 +256,7 @@ namespace UnityEngine
 			kept.Add(go);
 		}
 
-		internal static void DestroyLater(GameObject go, float t) { doomed.Add(Tuple.Create(go, Time.time + t)); }
+		internal static void DestroyLater(GameObject go, float t) { doomed.Add(Tuple.Create(go, Time.now + (decimal)t)); }
 
 		static void DestroyNow(GameObject go)
 		{
@@ -274,7 +275,7 @@ namespace UnityEngine
 			foreach (Transform child in go.transform.children) MarkDestroyed(child.gameObject);
 		}
 
-		internal static void Schedule(MonoBehaviour mb, string method, float delay) { invokes.Add(Tuple.Create(mb, method, Time.time + delay)); }
+		internal static void Schedule(MonoBehaviour mb, string method, float delay) { invokes.Add(Tuple.Create(mb, method, Time.now + (decimal)delay)); }
 
 		internal static void StartCoroutine(MonoBehaviour mb, IEnumerator routine) { if (Resume(mb, routine)) routines.Add(Tuple.Create(mb, routine)); }
 

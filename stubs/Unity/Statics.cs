@@ -18,22 +18,28 @@ namespace UnityEngine
 		public const int NeverSleep = -1;
 	}
 
-	/// <summary>deltaTime is the fixed frame step times timeScale; realtimeSinceStartup goes on unscaled.</summary>
+	/// <summary>
+	/// deltaTime is the fixed frame step times timeScale; realtimeSinceStartup goes on unscaled. Kept
+	/// in decimal inside, so that a delay of whole frames ends on its frame.
+	/// </summary>
 	public static class Time
 	{
+		internal static decimal now, real;
+
 		public static float timeScale = 1f;
 		public static float deltaTime { get; private set; }
-		public static float time { get; private set; }
-		public static float realtimeSinceStartup { get; private set; }
+		public static float time { get { return (float)now; } }
+		public static float realtimeSinceStartup { get { return (float)real; } }
 
 		internal static void Advance()
 		{
-			deltaTime = Engine.Step * timeScale;
-			time += deltaTime;
-			realtimeSinceStartup += Engine.Step;
+			decimal step = (decimal)Engine.Step * (decimal)timeScale;
+			deltaTime = (float)step;
+			now += step;
+			real += (decimal)Engine.Step;
 		}
 
-		internal static void Reset() { timeScale = 1f; deltaTime = time = realtimeSinceStartup = 0f; }
+		internal static void Reset() { timeScale = 1f; deltaTime = 0f; now = real = 0m; }
 	}
 
 	public static class Input
