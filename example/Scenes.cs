@@ -409,7 +409,8 @@ namespace Example
 		/// <summary>Hidden objects named name1..nameN, placed by index.</summary>
 		static GameObject[] Row(string name, int count, GameObject parent, Func<int, float> x = null, Func<int, float> y = null)
 		{
-			return Enumerable.Range(0, count).Select(i => Obj(name + (i + 1), x == null ? 0 : x(i), y == null ? 0 : y(i), false, parent)).ToArray();
+			Vector3 at = parent == null ? Vector3.zero : parent.transform.position;
+			return Enumerable.Range(0, count).Select(i => Obj(name + (i + 1), x == null ? at.x : x(i), y == null ? at.y : y(i), false, parent)).ToArray();
 		}
 
 		/// <summary>Grown pieces the player drags into the basket, hidden until they grow.</summary>
