@@ -27,6 +27,15 @@ namespace Tests
 			return output.ToString().Substring(start);
 		}
 
+		/// <summary>From scene 0 through the menus into the crop's garden, seeding on or off.</summary>
+		public static Session Garden(string crop, bool seeding)
+		{
+			return new Session("wait 2.1", "click MainMenuGUI.WaitForSound", "click InGameGUI.On" + crop + "Click", "wait 1",
+				seeding ? "click SelectionUI.OnButtonSeeding" : "click SelectionUI.OnFruitCollection");
+		}
+
+		public static bool Shown(string name) { return Find(name).activeInHierarchy; }
+
 		public string Output { get { return output.ToString(); } }
 
 		public static GameObject Find(string name) { return Engine.Find(name, false); }
