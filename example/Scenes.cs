@@ -138,19 +138,12 @@ namespace Example
 				GameObject[] right = Pieces("Right" + fruit, 9, i => 5 + i % 3 * 1.5f, i => 3.5f + i / 3 * 1.5f, null);
 				Set(manager, "Left" + fruit, left);
 				Set(manager, "Right" + fruit, right);
-				Component script = basket.AddComponent(typeof(AppleBasket).Assembly.GetType(fruit + "Basket"));
-				Set(script, "Display" + fruit, left.Concat(right).ToArray());
-				Set(script, "Basket" + fruit, Row("Basket" + fruit, 18, basket));
-				Set(script, "FlowerEffect", flowers);
-				Set(script, "PlasticWreper", wrapper);
-				Set(script, "NiceDone", niceDone);
+				BasketScript(basket, fruit, left.Concat(right).ToArray(), flowers, wrapper, niceDone);
 			}
 
 			GameObject pouch = Solid(Trigger(Animated("SeedPouch", -8, 2, false)));
 			Add<SeedPouch>(pouch);
-			GameObject trowel = Trigger(Animated("Trovel", -8, -2));
-			Add<AudioSource>(trowel);
-			Add<Trovel>(trowel);
+			GameObject trowel = Trowel(-8, -2);
 			TrovelManager trowelManager = Add<TrovelManager>(trowel);
 			trowelManager.hoshPipe = manager;
 			trowelManager.Trovel = trowel;
@@ -236,8 +229,7 @@ namespace Example
 			vegHoshpipe.Hole = holes;
 			foreach (string vegetable in Vegetables.Concat(new[] { "Carrot" }))
 			{
-				int count = vegetable == "Carrot" ? 5 : 15;
-				GameObject[] pieces = Pieces(vegetable.ToLowerInvariant() + "display", count, column, i => 1 + i / 5 * 1.5f, vegetable);
+				GameObject[] pieces = Pieces(vegetable.ToLowerInvariant() + "display", vegetable == "Carrot" ? 5 : 15, column, i => 1 + i / 5 * 1.5f, vegetable);
 				if (vegetable == "Carrot")
 				{
 					vegHoshpipe.Carrot = Row("Carrot", 5, null, column, i => 1);
@@ -248,13 +240,7 @@ namespace Example
 					Set(vegHoshpipe, vegetable, pieces);
 					Set(vegHoshpipe, vegetable + "Plant", Row(vegetable + "Plant", 5, null, column, i => -1));
 				}
-				Component script = basket.AddComponent(typeof(CarrotBasket).Assembly.GetType(vegetable + "Basket"));
-				Set(script, "Display" + vegetable, pieces);
-				Set(script, "Basket" + vegetable, Row("Basket" + vegetable, count, basket));
-				Set(script, "FlowerEffect", flowers);
-				Set(script, "PlasticWreper", wrapper);
-				Set(script, "ButtonNext", buttonNext);
-				Set(script, "NiceDone", niceDone);
+				Set(BasketScript(basket, vegetable, pieces, flowers, wrapper, niceDone), "ButtonNext", buttonNext);
 			}
 
 			GameObject pouch = Trigger(Obj("SeedPouch1", -8.5f, 2, false));
@@ -266,9 +252,7 @@ namespace Example
 			vegPouch.Seed = seeds;
 			vegPouch.SeedEffect = seedEffects;
 
-			GameObject trowel = Trigger(Animated("Trovel", -8.5f, -1));
-			Add<AudioSource>(trowel);
-			Add<Trovel>(trowel);
+			GameObject trowel = Trowel(-8.5f, -1);
 			VegetableScene scene = Add<VegetableScene>(trowel);
 			scene.Tractor = Obj("Tractor", -8, 6);
 			scene.SignHand1 = hands[0];
@@ -397,6 +381,27 @@ namespace Example
 			box.isTrigger = true;
 			box.size = new Vector2(width, height);
 			return go;
+		}
+
+		/// <summary>The trowel the player drags to the hands: its trigger digs.</summary>
+		static GameObject Trowel(float x, float y)
+		{
+			GameObject trowel = Trigger(Animated("Trovel", x, y));
+			Add<AudioSource>(trowel);
+			Add<Trovel>(trowel);
+			return trowel;
+		}
+
+		/// <summary>The crop's basket script on the basket, with its display row, its basket row and the finish.</summary>
+		static Component BasketScript(GameObject basket, string crop, GameObject[] pieces, ParticleSystem flowers, GameObject wrapper, AudioClip niceDone)
+		{
+			Component script = basket.AddComponent(typeof(AppleBasket).Assembly.GetType(crop + "Basket"));
+			Set(script, "Display" + crop, pieces);
+			Set(script, "Basket" + crop, Row("Basket" + crop, pieces.Length, basket));
+			Set(script, "FlowerEffect", flowers);
+			Set(script, "PlasticWreper", wrapper);
+			Set(script, "NiceDone", niceDone);
+			return script;
 		}
 
 		static ParticleRenderer Smoke(string name, float x, float y)
