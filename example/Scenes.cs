@@ -178,7 +178,9 @@ namespace Example
 			clamp.SeedPouch2 = pouch2;
 			clamp.Hoshpipe = hose;
 
-			PlayerManager player = Add<PlayerManager>(Solid(Obj("Player", 9, -3)));
+			GameObject playerObject = Solid(Obj("Player", 9, -3));
+			Add<SeedPouch>(playerObject);
+			PlayerManager player = Add<PlayerManager>(playerObject);
 			player.SignHand = signHand;
 			player.SignHand3 = signHand3;
 			player.SeedPouch = pouch;

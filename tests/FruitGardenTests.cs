@@ -1,5 +1,4 @@
 using System.Linq;
-using UnityEngine;
 using Xunit;
 
 namespace Tests
@@ -126,15 +125,11 @@ namespace Tests
 		public void PlayerCollisionsStepThroughTheHandsAndThePouch()
 		{
 			Session session = Session.Garden("Apple", true);
-			Transform player = Session.Find("Player").transform;
-			player.position = Session.Find("SignHand").transform.position;
-			session.Do("wait 0.02");
+			session.Do("drag Player SignHand");
 			Assert.True(Session.Shown("LeftHole") && Session.Shown("SignHand3") && !Session.Shown("SignHand"));
-			player.position = Session.Find("SignHand3").transform.position;
-			session.Do("wait 0.02");
+			session.Do("drag Player SignHand3");
 			Assert.True(Session.Shown("RightHole") && Session.Shown("SeedPouch") && Session.Shown("SignHand") && !Session.Shown("Trovel"));
-			player.position = Session.Find("SeedPouch").transform.position;
-			Assert.Contains("animation: SeedPouch on SeedPouch", session.Do("wait 0.02"));
+			Assert.Contains("animation: SeedPouch on SeedPouch", session.Do("drag Player SeedPouch"));
 			Assert.True(Session.Shown("SignHand3") && !Session.Shown("SignHand"));
 		}
 	}

@@ -66,7 +66,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void ABombEmptiesTheBarALittleShakesTheCameraAndSlowsTimeForOneSecond()
+		public void ABombEmptiesTheBarSlightlyShakesTheCameraAndSlowsTimeForOneSecond()
 		{
 			Session session = FoodPop();
 			session.Do("click InstantiateScript.OnPlayClick");

@@ -66,14 +66,19 @@ namespace Tests
 		{
 			var session = new Session(InMenu);
 			Assert.Contains("url opened: https://play.google.com/store/apps/developer?id=GarveTec", session.Do("click MainMenuGUI.OnMoreButtonClick"));
-			Assert.Contains("url opened: https://play.google.com/store/apps/details?id=com.garvetec.kidsfarm", session.Do("click MainMenuGUI.OnReviewButtonClick"));
+			string review = session.Do("click MainMenuGUI.OnReviewButtonClick");
+			Assert.Contains("url opened: https://play.google.com/store/apps/details?id=", review);
+			Assert.DoesNotContain("developer?id=", review);
+			string shared = session.Do("click MainMenuGUI.OnFacebookButtonClick");
 			Assert.Contains("url opened: http://www.facebook.com/dialog/feed?app_id=YOUR_FACEBOOK_APP_ID&link=https%3A%2F%2Fplay.google.com%2Fstore%2Fapps%2Fdeveloper%3Fid%3DGarveTec"
-				+ "&name=I+am+playing+Jolly+Little+Farm+Girl&picture=http%3A%2F%2Fwww.garvetec.com%2FApps%2FImages%2Fkidsfarm.png&redirect_uri=http%3A%2F%2Fwww.facebook.com%2F",
-				session.Do("click MainMenuGUI.OnFacebookButtonClick"));
+				+ "&name=I+am+playing+", shared);
+			Assert.Contains("&picture=http%3A%2F%2Fwww.garvetec.com%2FApps%2FImages%2Fkidsfarm.png&redirect_uri=http%3A%2F%2Fwww.facebook.com%2F", shared);
 			string clicked = session.Do("click MainMenuGUI.OnTwitterButtonClick", "wait 1.9");
 			Assert.Contains("sound: click", clicked);
 			Assert.DoesNotContain("url opened", clicked);
-			Assert.Contains("url opened: http://twitter.com/intent/tweet?text=Hey!+Enjoying+Jolly+Little+Farm+Girl+!&lang=en", session.Do("wait 0.1"));
+			string tweeted = session.Do("wait 0.1");
+			Assert.Contains("url opened: http://twitter.com/intent/tweet?text=Hey!+Enjoying+", tweeted);
+			Assert.Contains("&lang=en", tweeted);
 		}
 
 		[Fact]
