@@ -110,15 +110,15 @@ namespace Tests
 		}
 
 		[Fact]
-		public void ToolsDraggedPastTheEdgesComeBackAndThePouchesAndHoseMoveTogether()
+		public void ToolsDraggedPastTheEdgesComeBackAndTheOthersStayWhereTheyAre()
 		{
 			Session session = Session.Garden("Apple", true);
 			session.Do("drag Trovel -12 9");
 			Assert.Equal("(-9.5, 6.5, 0)", Session.Find("Trovel").transform.position.ToString());
 			session.Do("drag Trovel SignHand", "drag Trovel SignHand3", "drag SeedPouch -4 -5");
 			Assert.Equal("(-4, -3, 0)", Session.Find("SeedPouch").transform.position.ToString());
-			Assert.Equal("(3, -3, 0)", Session.Find("SeedPouch2").transform.position.ToString());
-			Assert.Equal("(8, -3, 0)", Session.Find("HoshPipe").transform.position.ToString());
+			Assert.Equal("(3, 1.5, 0)", Session.Find("SeedPouch2").transform.position.ToString());
+			Assert.Equal("(8, 1, 0)", Session.Find("HoshPipe").transform.position.ToString());
 		}
 
 		[Fact]

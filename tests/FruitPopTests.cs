@@ -88,6 +88,23 @@ namespace Tests
 		}
 
 		[Fact]
+		public void TappingAnOlderFruitCrushesThatOneAndLeavesTheNewestFlying()
+		{
+			Session session = FoodPop();
+			session.Do("click InstantiateScript.OnPlayClick");
+			InstantiateScript game = InstantiateScript.instance;
+			while (game.temp == null) session.Do("wait 0.02");
+			GameObject older = game.temp;
+			while (game.temp == older) session.Do("wait 0.02");
+			GameObject newest = game.temp;
+			older.GetComponent<SpriteRenderer>().sprite = game.FruitSprite[1];
+			newest.name = "Newest";
+			Assert.Contains("sound: soundCrush", session.Do("tap FruitApple(Clone)"));
+			Assert.True(Session.Shown("MangoCrush") && !Session.Shown("AppleCrush"));
+			Assert.True(!older.activeSelf && newest.activeSelf);
+		}
+
+		[Fact]
 		public void StarsComeAtThreeTenthsSixTenthsAndAFullBarAndShowWhenTheGameEnds()
 		{
 			Session session = FoodPop();
@@ -116,7 +133,7 @@ namespace Tests
 			Assert.Equal("", cannon.hitObjName);
 			Assert.Equal("", cannon.hitObjTag);
 			session.Do("click InstantiateScript.OnPlayClick", "click CannonController.RandomRange");
-			Assert.Equal("(-0.04, -0.04, 0)", Session.Find("Fruit1").rigidbody.velocity.ToString());
+			Assert.Equal("(-2, -2, 0)", Session.Find("Fruit1").rigidbody.velocity.ToString());
 		}
 	}
 }

@@ -147,6 +147,7 @@ namespace Tests
 				string chosen = session.Do("click InGameGUI.On" + crop[0] + "Click");
 				Assert.True(Chosen(crop[0]), crop[0]);
 				Assert.Contains("sound: " + crop[1], chosen);
+				Assert.DoesNotContain("exception", chosen);
 				Assert.Equal(crop[0] != "Chilli", chosen.Contains("ad shown"));
 				Assert.Equal(crop[0] == "Apple", Engine.LoadedLevel == "SelectionScene");
 				session.Do("wait 1");

@@ -120,7 +120,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void ToolsDraggedPastTheEdgesComeBackAndThePouchesAndHoseMoveTogether()
+		public void ToolsDraggedPastTheEdgesComeBackAndTheOthersStayWhereTheyAre()
 		{
 			Session session = Session.Garden("Rice", true);
 			session.Do("drag Trovel 12 -5");
@@ -128,8 +128,8 @@ namespace Tests
 			for (int i = 1; i <= 5; i++) session.Do("drag Trovel SignHand" + i);
 			session.Do("drag SeedPouch1 -11 9");
 			Assert.Equal("(-9.5, 6.5, 0)", Session.Find("SeedPouch1").transform.position.ToString());
-			Assert.Equal("(-9.5, 6.5, 0)", Session.Find("Pouch5").transform.position.ToString());
-			Assert.Equal("(-9.5, 6.5, 0)", Session.Find("HoshPipe").transform.position.ToString());
+			Assert.Equal("(6, 0.5, 0)", Session.Find("Pouch5").transform.position.ToString());
+			Assert.Equal("(8.5, 2, 0)", Session.Find("HoshPipe").transform.position.ToString());
 		}
 	}
 }

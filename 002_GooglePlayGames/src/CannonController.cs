@@ -43,9 +43,8 @@ public class CannonController : MonoBehaviour
 		
 	}
 		public void RandomRange(){
-			// Multiplying by deltaTime makes the set velocity depend on frame rate, e.g. Speed 2
-			// at 60 fps gives about 0.047 per axis.
-			Fruits.transform.GetChild(0).rigidbody.velocity = (Vector3.left + Vector3.down ) * Speed * Time.deltaTime;
+			// Velocity is per second, so Speed 2 gives 2 per axis whatever the frame rate.
+			Fruits.transform.GetChild(0).rigidbody.velocity = (Vector3.left + Vector3.down ) * Speed;
 	}
 	public void InstantiateObject(){
 		

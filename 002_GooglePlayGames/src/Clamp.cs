@@ -48,8 +48,8 @@ public class Clamp : MonoBehaviour {
 	}
 	void clampForSeedpouch()
 	{		//---------------------------------------------------Clamp For SeedPouch----------------------------------------------
-		// If any one of the three leaves the area, all three are moved, each keeping its own other
-		// coordinate.
+		// If any one of the three leaves the area, each one past that edge is moved back; the
+		// others keep their place.
 		if(SeedPouch.transform.position.y >= 7.5f || SeedPouch2.transform.position.y >= 7.5f || 
 		   Hoshpipe.transform.position.y >= 7.5f)
 		{
@@ -57,88 +57,88 @@ public class Clamp : MonoBehaviour {
 			// trovelTem then keeps the previous object's values.
 			if(Hoshpipe)
 			{
-				trovelTem.Set(Hoshpipe.transform.position.x,6.5f,0);		
+				trovelTem.Set(Hoshpipe.transform.position.x,Hoshpipe.transform.position.y >= 7.5f ? 6.5f : Hoshpipe.transform.position.y,0);		
 			}
 			Hoshpipe.transform.position = trovelTem;
 			//---------------------------------
 			if(SeedPouch)
 			{
-				trovelTem.Set(SeedPouch.transform.position.x,6.5f,0);		
+				trovelTem.Set(SeedPouch.transform.position.x,SeedPouch.transform.position.y >= 7.5f ? 6.5f : SeedPouch.transform.position.y,0);		
 			}
 			SeedPouch.transform.position = trovelTem;	
 			//---------------------------------
 			if(SeedPouch2)
 			{
-				trovelTem.Set(SeedPouch2.transform.position.x,6.5f,0);		
+				trovelTem.Set(SeedPouch2.transform.position.x,SeedPouch2.transform.position.y >= 7.5f ? 6.5f : SeedPouch2.transform.position.y,0);		
 			}
 			SeedPouch2.transform.position = trovelTem;
 			//---------------------------------
 		}
-		// Bottom edge: anything below -3.66 moves all three objects to y = -3.
+		// Bottom edge: any of the three below -3.66 moves to y = -3.
 		if(SeedPouch.transform.position.y < -3.66f || SeedPouch2.transform.position.y < -3.66f || 
 		   Hoshpipe.transform.position.y < -3.66f)
 		{
 			if(Hoshpipe)
 			{
-				trovelTem.Set(Hoshpipe.transform.position.x,-3f,0);		
+				trovelTem.Set(Hoshpipe.transform.position.x,Hoshpipe.transform.position.y < -3.66f ? -3f : Hoshpipe.transform.position.y,0);		
 			}
 			Hoshpipe.transform.position = trovelTem;
 			//--------------------------------
 			if(SeedPouch)
 			{
-				trovelTem.Set(SeedPouch.transform.position.x,-3f,0);		
+				trovelTem.Set(SeedPouch.transform.position.x,SeedPouch.transform.position.y < -3.66f ? -3f : SeedPouch.transform.position.y,0);		
 			}
 			SeedPouch.transform.position = trovelTem;
 			//--------------------------------
 			if(SeedPouch2)
 			{
-				trovelTem.Set(SeedPouch2.transform.position.x,-3f,0);		
+				trovelTem.Set(SeedPouch2.transform.position.x,SeedPouch2.transform.position.y < -3.66f ? -3f : SeedPouch2.transform.position.y,0);		
 			}
 			SeedPouch2.transform.position = trovelTem;
 			//--------------------------------
 		}
-		// Left edge: moves all three to x = -9.5, each keeping its own y.
+		// Left edge: any of the three past -10 moves to x = -9.5, keeping its y.
 		if(SeedPouch.transform.position.x< -10f || SeedPouch2.transform.position.x< -10f || 
 		   Hoshpipe.transform.position.x< -10f)
 		{
 			if(Hoshpipe)
 			{
-				trovelTem.Set(-9.5f,Hoshpipe.transform.position.y,0);		
+				trovelTem.Set(Hoshpipe.transform.position.x< -10f ? -9.5f : Hoshpipe.transform.position.x,Hoshpipe.transform.position.y,0);		
 			}
 			Hoshpipe.transform.position = trovelTem;
 			//-------------------------------
 			if(SeedPouch)
 			{
-				trovelTem.Set(-9.5f,SeedPouch.transform.position.y,0);		
+				trovelTem.Set(SeedPouch.transform.position.x< -10f ? -9.5f : SeedPouch.transform.position.x,SeedPouch.transform.position.y,0);		
 			}
 			SeedPouch.transform.position = trovelTem;
 			//-------------------------------
 			if(SeedPouch2)
 			{
-				trovelTem.Set(-9.5f,SeedPouch2.transform.position.y,0);		
+				trovelTem.Set(SeedPouch2.transform.position.x< -10f ? -9.5f : SeedPouch2.transform.position.x,SeedPouch2.transform.position.y,0);		
 			}
 			SeedPouch2.transform.position = trovelTem;
 			//-------------------------------
 		}
-		// Right edge: moves all three to x = 9.5, each keeping its own y.
+		// Right edge: any of the three at 10 or beyond moves to x = 9.5, keeping its y.
 		if(SeedPouch.transform.position.x >= 10f || SeedPouch2.transform.position.x >= 10f || 
 		   Hoshpipe.transform.position.x >= 10f)
 		{
 			if(Hoshpipe)
 			{
-				trovelTem.Set(9.5f,Hoshpipe.transform.position.y,0);		
+				trovelTem.Set(Hoshpipe.transform.position.x >= 10f ? 9.5f : Hoshpipe.transform.position.x,Hoshpipe.transform.position.y,0);		
 			}
 			Hoshpipe.transform.position = trovelTem;
 			//----------------------------
 			if(SeedPouch)
 			{
-				trovelTem.Set(9.5f,SeedPouch.transform.position.y,0);		
+				trovelTem.Set(SeedPouch.transform.position.x >= 10f ? 9.5f : SeedPouch.transform.position.x,SeedPouch.transform.position.y,0);		
 			}
 			SeedPouch.transform.position = trovelTem;	
 			//---------------------------
 			if(SeedPouch2)
 			{
-				trovelTem.Set(9.5f,SeedPouch2.transform.position.y,0);		
+				trovelTem.Set(SeedPouch2.transform.position.x >= 10f ? 9.5f : SeedPouch2.transform.position.x,SeedPouch2.transform.position.y,0);		
 			}
 			SeedPouch2.transform.position = trovelTem;
 			//---------------------------

@@ -57,7 +57,7 @@ public class HoshPipeTouch : MonoBehaviour
 	{
 
 		 curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
-		 curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint) + offset*timeScale;
+		 curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint) + offset;
 
 		curPosition.x = Mathf.Round (curPosition.x / gridSize) * gridSize;
 

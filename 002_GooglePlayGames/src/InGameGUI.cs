@@ -141,9 +141,12 @@ public class InGameGUI : MonoBehaviour
 		this.transform.GetComponent<AudioSource>().PlayOneShot(StrawberrySound);
 		Invoke("WaitForStrawberry", 1.0f);
 		Soomla.Store.Example.ExampleWindow.instance.ShowInterstitial();
-		// Reaches into HoshpipeManager.instance, which exists only once a planting scene has
-		// started; here it can still be null.
-		HoshpipeManager.instance.ifStrawberry = true;
+		// HoshpipeManager.instance exists only once a planting scene has started, and is gone
+		// after it, so it is set only while it is there.
+		if(HoshpipeManager.instance)
+		{
+			HoshpipeManager.instance.ifStrawberry = true;
+		}
 	}
 
 	public void OnKiwiClick()

@@ -115,10 +115,11 @@ public class InstantiateScript : MonoBehaviour
 			}		
 
 
-			// Only the spawned clone's name is checked; which fruit it was comes from temp, the
-			// most recently spawned projectile, not the object that was hit.
+			// Only the spawned clone's name is checked; temp then becomes the clone that was hit, so
+			// a tapped older fruit is judged and hidden, not the most recently spawned one.
 			if(hitObjName == "FruitApple(Clone)" )
 			{
+				temp = hit.collider.gameObject;
 
 				if(temp.GetComponent<SpriteRenderer>().sprite.name == "apple")
 				{
@@ -252,16 +253,13 @@ public class InstantiateScript : MonoBehaviour
 
 		canon.GetComponent<Animation>().Play("CanonAnim");
 
-		// Adds one frame's delta a second time on spawn frames, so the countdown runs slightly
-		// ahead of real time.
-		timer += Time.deltaTime;
 		leftTimeText.text = string.Empty+(GameTime - Mathf.RoundToInt(timer));
 
 		this.transform.GetComponent<AudioSource>().PlayOneShot (FireFruits);
 
-		// Game over is tested only when a projectile spawns, and only on an exact "0"; the text
-		// moves by whole seconds, so a skipped value would go negative and never end the game.
-		if(leftTimeText.text == "0")
+		// Game over is tested only when a projectile spawns, on any remaining time of zero or
+		// less, so a skipped "0" still ends the game.
+		if(GameTime - Mathf.RoundToInt(timer) <= 0)
 		{
 			this.transform.GetComponent<AudioSource>().PlayOneShot(GameOver);
 			GameOverPanel.SetActive(true);

@@ -42,7 +42,7 @@ public class LemonBasket : MonoBehaviour {
 
 			// This needs InGameGUI.instance to be set when LeftLemon1 enters, or it throws before
 			// the count is raised.
-			if(InGameGUI.instance.isLemon = true)
+			if(InGameGUI.instance.isLemon == true)
 			{
 				Debug.Log("helloAple");
 			}

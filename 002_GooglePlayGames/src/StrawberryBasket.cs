@@ -51,9 +51,8 @@ public class StrawberryBasket : MonoBehaviour
 			
 			BasketStrawberry[0].SetActive(true);//LeftStrawberry1 active
 
-			// This is an assignment, not a comparison: it sets isStrawberry to true on every
-			// LeftStrawberry1 entry and the branch always runs.
-			if(InGameGUI.instance.isStrawberry = true)
+			// Logs only when strawberry is the chosen crop.
+			if(InGameGUI.instance.isStrawberry == true)
 			{
 				Debug.Log("helloAple");
 			}

@@ -15,8 +15,7 @@ public class Trovel : MonoBehaviour {
 	// Use this for initialization
 	void Start ()
 	{
-		// Captures a single frame's delta time at start and keeps it as a fixed factor, so the
-		// drag offset is scaled by that one value.
+		// Keeps a single frame's delta time from the start; the drag does not scale by it.
 		timeScale=Time.deltaTime;
 		speed = 1f;
 	}
@@ -38,9 +37,8 @@ public class Trovel : MonoBehaviour {
 	void OnMouseDrag()
 	{
 		curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
-		// The grab offset is multiplied by the stored frame time, so the object does not stay at
-		// its original distance from the pointer.
-		curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint) + offset*timeScale; 
+		// The grab offset keeps the object at its original distance from the pointer.
+		curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint) + offset;
 		// Snaps x to whole world units; with gridSize 1, x 2.4 becomes 2 and 2.6 becomes 3.
 		curPosition.x = Mathf.Round(curPosition.x) * gridSize;
 		

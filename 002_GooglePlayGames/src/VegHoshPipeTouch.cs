@@ -57,8 +57,8 @@ public class VegHoshPipeTouch : MonoBehaviour {
 	{
 
 		curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
-		// Same stored-frame-time scaling of the grab offset as the trowel drag.
-		curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint) + offset*timeScale; 
+		// Keeps the grab offset, as the trowel drag does.
+		curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint) + offset;
 		curPosition.x = Mathf.Round(curPosition.x) * gridSize;
 		
 		// The factor is clamped to 1, so this just moves the hose to curPosition.
