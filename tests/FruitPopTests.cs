@@ -11,13 +11,18 @@ namespace Tests
 
 		static Scrollbar Bar { get { return ProgressBarScript.instance.Progressbar; } }
 
+		/// <summary>Waits for the cannon's next fruit and returns it.</summary>
+		static GameObject NextFruit(Session session)
+		{
+			GameObject before = InstantiateScript.instance.temp;
+			while (InstantiateScript.instance.temp == before) session.Do("wait 0.02");
+			return InstantiateScript.instance.temp;
+		}
+
 		/// <summary>Waits for the cannon's next fruit, makes it the given sprite and taps it.</summary>
 		static string TapNext(Session session, int sprite)
 		{
-			InstantiateScript game = InstantiateScript.instance;
-			GameObject before = game.temp;
-			while (game.temp == before) session.Do("wait 0.02");
-			game.temp.GetComponent<SpriteRenderer>().sprite = game.FruitSprite[sprite];
+			NextFruit(session).GetComponent<SpriteRenderer>().sprite = InstantiateScript.instance.FruitSprite[sprite];
 			return session.Do("tap FruitApple(Clone)");
 		}
 
@@ -92,12 +97,9 @@ namespace Tests
 		{
 			Session session = FoodPop();
 			session.Do("click InstantiateScript.OnPlayClick");
-			InstantiateScript game = InstantiateScript.instance;
-			while (game.temp == null) session.Do("wait 0.02");
-			GameObject older = game.temp;
-			while (game.temp == older) session.Do("wait 0.02");
-			GameObject newest = game.temp;
-			older.GetComponent<SpriteRenderer>().sprite = game.FruitSprite[1];
+			GameObject older = NextFruit(session);
+			GameObject newest = NextFruit(session);
+			older.GetComponent<SpriteRenderer>().sprite = InstantiateScript.instance.FruitSprite[1];
 			newest.name = "Newest";
 			Assert.Contains("sound: soundCrush", session.Do("tap FruitApple(Clone)"));
 			Assert.True(Session.Shown("MangoCrush") && !Session.Shown("AppleCrush"));
