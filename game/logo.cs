@@ -9,10 +9,10 @@ public class logo : MonoBehaviour {
 	void Start ()
 	{
 		guiTexture.pixelInset = new Rect(0f, 0f, Screen.width, Screen.height);
-		Invoke("a1", 2);
+		Invoke("LoadNextLevel", 2);
 	}
 
-	void a1(){
+	void LoadNextLevel(){
 		Application.LoadLevel(levelId);
 	}
 	
