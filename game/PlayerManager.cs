@@ -35,20 +35,20 @@ public class PlayerManager : MonoBehaviour {
 		if(coll.gameObject.name == "SignHand")
 		{
 			Debug.Log("hello");
-			F1();
+			DigLeftHole();
 		}
 		if(coll.gameObject.name == "SignHand3")
 		{
 			Debug.Log("hello2");
-			F2();
+			DigRightHole();
 		}
 		if(coll.gameObject.name == "SeedPouch")
 		{
 			Debug.Log("Seed Pouch");
-			F3();
+			PlaySeedPouch();
 		}
 	}
-	public void F1()
+	public void DigLeftHole()
 	{
 		leftHoleSpriteRenderer.SetActive(true);
 		SignHand.SetActive(false);
@@ -58,7 +58,7 @@ public class PlayerManager : MonoBehaviour {
 	/// Second hole: the right hole shows, the pouch appears, the prompt returns to SignHand and the
 	/// trowel is hidden.
 	/// </summary>
-	public void F2()
+	public void DigRightHole()
 	{
 		rightHoleSpriteRenederer.SetActive(true);
 		SeedPouch.SetActive(true);
@@ -70,7 +70,7 @@ public class PlayerManager : MonoBehaviour {
 	/// <summary>
 	/// Needs a legacy Animation clip named SeedPouch on the pouch object.
 	/// </summary>
-	public void F3()
+	public void PlaySeedPouch()
 	{
 		SeedPouch.animation.Play("SeedPouch");
 		SignHand.SetActive(false);
