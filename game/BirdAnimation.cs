@@ -9,11 +9,11 @@ public class BirdAnimation : MonoBehaviour {
 	/// </summary>
 	void OnAnimatorMove()
 	{
-		Animator runn =this.GetComponent<Animator>();
-		if(runn)
+		Animator animator =this.GetComponent<Animator>();
+		if(animator)
 		{
 			Vector3 nPos =transform.position;
-			nPos.z +=runn.GetFloat("Runspeed")* Time.deltaTime;
+			nPos.z +=animator.GetFloat("Runspeed")* Time.deltaTime;
 			transform.position =nPos;
 		}
 	}
