@@ -191,7 +191,7 @@ public class InstantiateScript : MonoBehaviour
 					GameObject.Find("Main Camera").GetComponent<CameraShake>().shake = 0.05f;
 					// Slows time almost to a stop for one real-time second, measured in real time
 					// because game time barely advances.
-					ResumeIn3Seconds();
+					ResumeInOneSecond();
 				}
 
 
@@ -292,7 +292,7 @@ public class InstantiateScript : MonoBehaviour
 	
 	}
 
-	void ResumeIn3Seconds()
+	void ResumeInOneSecond()
 	{
 		resumeIn3Seconds = true;
 		if(resumeIn3Seconds == true){
