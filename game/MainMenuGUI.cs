@@ -121,8 +121,6 @@ public class MainMenuGUI : MonoBehaviour
 	public void OnRemoveAdsclick()
 	{
 		Debug.Log ("Button");
-		GameObject ObjPanelGame = GameObject.Find ("ButtonRemoveAds");
-
 		// Only shows the panel; the purchase or restore itself is handled by that panel's own
 		// controls.
 		NGUITools.SetActive (PanelRemoveRestore, true);

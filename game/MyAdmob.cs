@@ -79,7 +79,7 @@ public class MyAdmob : MonoBehaviour {
 			Debug.Log ("InterstitialOpened");
 		};
 		// A loaded banner is shown at once.
-		AdMobPlugin.AdLoaded += HandleAdLoaded; ;
+		AdMobPlugin.AdLoaded += HandleAdLoaded;
 		// The interstitial is only requested on demand, so showing it when it loads completes
 		// OnShowInterstitial's AdMob turn.
 		AdMobPlugin.InterstitialLoaded += HandleInterstitialLoaded;
