@@ -4,8 +4,6 @@ using System;
 public class ScreenRotate : UnityEngine.MonoBehaviour
 {
 
-    public ScreenRotate() { }
-
     public virtual void Start ()
     {
     }
